@@ -1,3 +1,4 @@
+using System;
 using System.Net;
 using System.IO;
 using System.Text;
@@ -33,7 +34,7 @@ namespace Microsoft.Dynamics.Nav.APPAPIService
 
         public string x()
         {
-            string serverUrl = "https://yourapihere-com-bucket_key.runscope.net";
+            string serverUrl = Environment.GetEnvironmentVariable("APPAPI_SERVER_URL") ?? "https://yourapihere-com-bucket_key.runscope.net";
             HttpWebRequest request = (HttpWebRequest)WebRequest.Create(serverUrl);
          
             request.Method = "POST";
