@@ -56,8 +56,7 @@ namespace Microsoft.Dynamics.Nav.APPAPIService
             using (Stream webStream = response.GetResponseStream())
             using (StreamReader responseReader = new StreamReader(webStream))
             {
-                string response1 = responseReader.ReadToEnd();
-                return response1;
+                return responseReader.ReadToEnd();
             }
         }
     }
